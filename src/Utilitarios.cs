@@ -140,6 +140,13 @@ namespace Meteorology
                 return (P * (-0.002637 * Math.Cos(2 * lat) + 0.000006 * Math.Pow(Math.Cos(2 * lat), 2) - 0.00005));
             }
 
+            // Saturation vapour pressure in millibars at T in degrees Celsius, by the same formula
+            // that RelativeHumidity_DewPoint uses. At 0 it is 6.108.
+            public static double TensionSaturante(double T)
+            {
+                return 6.108 * Math.Exp((17.27 * T) / (237.3 + T));
+            }
+
             public static double HumedadRelativa(double tbs, double tbh, double P)
             {
                 double TS, result;
