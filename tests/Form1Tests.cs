@@ -38,7 +38,6 @@ namespace Meteorology.Tests
             using (var form = new Form1())
             {
                 form.Show();
-                form.Controls["texto1"].Text = "";
                 Assert.Equal("The box tbh holds no number.", Calcular(form, "HumedadRelativa", "20", "", "1000"));
             }
         }
