@@ -260,9 +260,9 @@ namespace Meteorology
                         t = t + 24;
                     }
                 }
-                else if (t >= 24)
+                else if (t > 24)
                 {
-                    while (t >= 24)
+                    while (t > 24)
                     {
                         t = t - 24;
                     }

@@ -64,6 +64,7 @@ namespace Meteorology.Tests
             Assert.Equal(90, Utilitarios.ang_180(-270));
             Assert.Equal(180, Utilitarios.ang_180(540));
             Assert.Equal(24, Utilitarios.time_0_24(0));
+            Assert.Equal(24, Utilitarios.time_0_24(48));
             Assert.Equal(23, Utilitarios.time_0_24(-25));
             Assert.Equal(1, Utilitarios.time_0_24(49));
         }
