@@ -12,13 +12,11 @@ namespace Meteorology
             [STAThread]
             static int Main(string[] args)
             {
-                // The exit code is 0 whenever the form closes normally.
-                int result = 0;
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
                 Application.Run(new Form1());
-                result = 0;
-                return result;
+                // The exit code is 0 whenever the form closes normally.
+                return 0;
             }
         }
 

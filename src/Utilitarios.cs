@@ -149,15 +149,14 @@ namespace Meteorology
 
             public static double HumedadRelativa(double tbs, double tbh, double P)
             {
-                double TS, result;
+                double TS;
                 double TSEH = TensionSaturante(tbh);
                 // Psychrometric equation: vapour pressure is saturation at the wet bulb less
                 // P·(dry - wet)/1510. When tbs equals tbh, TS is saturation at the wet bulb.
                 TS = TSEH - (P * (tbs - tbh)) / 1510;
                 // Percent of saturation at the dry bulb. Equal bulbs give exactly 100, and a large
                 // depression can push this below 0.
-                result = 100 * TS / TensionSaturante(tbs);
-                return result;
+                return 100 * TS / TensionSaturante(tbs);
             }
 
             public static double PuntoDeRocio(double tbs, double hr)
@@ -172,7 +171,7 @@ namespace Meteorology
             }
             public static double PresionANivelDelMar(double tbs, double tbh, double P, double yo)
             {
-                double TS, result, Ts;
+                double TS, Ts;
                 double TSEH = TensionSaturante(tbh);
                 TS = TSEH - (P * (tbs - tbh)) / 1510;
                 // Dry-bulb temperature in kelvin raised by 3·TS/(8·P), the humidity term for the
@@ -182,8 +181,7 @@ namespace Meteorology
 
 
                 // Scales P by 10^(0.0148·yo/Ts); with yo = 0 the result is P unchanged.
-                result = Math.Pow(10, ((yo / Ts) * 0.0148 + Math.Log10(P)));
-                return result;
+                return Math.Pow(10, ((yo / Ts) * 0.0148 + Math.Log10(P)));
 
 
 
