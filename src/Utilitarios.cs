@@ -171,21 +171,15 @@ namespace Meteorology
             }
             public static double PresionANivelDelMar(double tbs, double tbh, double P, double yo)
             {
-                double TS, Ts;
+                double TS, Tv;
                 double TSEH = TensionSaturante(tbh);
                 TS = TSEH - (P * (tbs - tbh)) / 1510;
-                // Dry-bulb temperature in kelvin raised by 3·TS/(8·P), the humidity term for the
-                // air column.
-                Ts = (273.0 + tbs) * (1 + 3 * TS / (8.0 * P));
+                // Virtual temperature: dry-bulb temperature in kelvin raised by 3·TS/(8·P), the
+                // humidity term for the air column.
+                Tv = (273.0 + tbs) * (1 + 3 * TS / (8.0 * P));
 
-
-
-                // Scales P by 10^(0.0148·yo/Ts); with yo = 0 the result is P unchanged.
-                return Math.Pow(10, ((yo / Ts) * 0.0148 + Math.Log10(P)));
-
-
-
-
+                // Scales P by 10^(0.0148·yo/Tv); with yo = 0 the result is P unchanged.
+                return Math.Pow(10, ((yo / Tv) * 0.0148 + Math.Log10(P)));
             }
 
             // Use empirically-derived formula to determine the relative humidity (%) and dew point temperature (Celsius).
