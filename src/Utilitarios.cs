@@ -74,12 +74,6 @@ namespace Meteorology
 
             }
 
-
-
-
-
-
-
             public static double in2mm(double inch)
             {
                 // 0.03937 inches per millimetre.
