@@ -22,7 +22,7 @@ namespace Meteorology
                 this.comboMetodo.SelectedIndexChanged += new System.EventHandler(this.comboMetodo_SelectedIndexChanged);
                 this.Controls.Add(this.comboMetodo);
                 // One label and one number box for each of up to four parameters.
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < this.textos.Length; i++)
                 {
                     this.etiquetas[i] = new Label();
                     this.etiquetas[i].Location = new Point(12, 45 + 28 * i);
