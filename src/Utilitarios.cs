@@ -133,8 +133,7 @@ namespace Meteorology
                 return (P * (-0.002637 * Math.Cos(2 * lat) + 0.000006 * Math.Pow(Math.Cos(2 * lat), 2) - 0.00005));
             }
 
-            // Saturation vapour pressure in millibars at T in degrees Celsius, by the same formula
-            // that RelativeHumidity_DewPoint uses. At 0 it is 6.108.
+            // Saturation vapour pressure in millibars at T in degrees Celsius. At 0 it is 6.108.
             public static double TensionSaturante(double T)
             {
                 return 6.108 * Math.Exp((17.27 * T) / (237.3 + T));
@@ -179,8 +178,8 @@ namespace Meteorology
             public static void RelativeHumidity_DewPoint(double dry, double wet, out double relHumid, out double dewPoint)
             {
                 // Saturation vapor pressures, @ dry-bulb and wet-bulb temperatures (millibars)
-                double eSat_Dry = 6.108 * Math.Exp((17.27 * dry) / (237.3 + dry));
-                double eSat_Wet = 6.108 * Math.Exp((17.27 * wet) / (237.3 + wet));
+                double eSat_Dry = TensionSaturante(dry);
+                double eSat_Wet = TensionSaturante(wet);
 
                 // Actual vapor pressure (millibars)
                 double eActual = eSat_Wet - 0.00066 * (1 + 0.00115 * wet) * (dry - wet) * 1013;
